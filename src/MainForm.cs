@@ -297,9 +297,9 @@ namespace LapToy
         #endregion
 
         /// <summary>
-        /// An image and a sound are paired by base name. The text before the first dot is kept and
-        /// then given .jpg and .Wav, so both "cat.jpg" and "cat.wav" give "cat", and "big.cat.jpg"
-        /// gives "big".
+        /// An image and a sound are paired by base name. The file's name without its extension is
+        /// given .jpg and .Wav, so both "cat.jpg" and "cat.wav" give "cat", and "big.cat.jpg"
+        /// gives "big.cat".
         /// </summary>
         private void PlayMix(string folder)
 
@@ -312,10 +312,10 @@ namespace LapToy
 
                 string str;
                 str = files[randomNote.Next(files.Length)].Name;
-                string[] fileName = str.Split('.');
-                photosBox.ImageLocation = Dwav.FullName + "\\" + fileName[0] + ".jpg";
+                string fileName = Path.GetFileNameWithoutExtension(str);
+                photosBox.ImageLocation = Dwav.FullName + "\\" + fileName + ".jpg";
                 var sndPlayer = new SoundPlayer();
-                sndPlayer.SoundLocation = Dwav.FullName + "\\" + fileName[0] + ".Wav";
+                sndPlayer.SoundLocation = Dwav.FullName + "\\" + fileName + ".Wav";
                 sndPlayer.Play();
             }
             System.Threading.Thread.Sleep(100);
@@ -376,12 +376,12 @@ namespace LapToy
             switch (i)
             {
                 // Width and height are each 0 to 999 pixels, whatever the form size.
-                case 0: g.FillRectangle(b, new Rectangle(drawRandom.Next(Height),
-                   drawRandom.Next(Width), drawRandom.Next(1000), drawRandom.Next(1000))); break;
-                case 1: g.FillEllipse(b, new Rectangle(drawRandom.Next(Height),
-                  drawRandom.Next(Width), drawRandom.Next(1000), drawRandom.Next(1000))); break;
-                case 2: g.FillEllipse(b, new Rectangle(drawRandom.Next(Height),
-                  drawRandom.Next(Width), drawRandom.Next(1000), drawRandom.Next(1000))); break;
+                case 0: g.FillRectangle(b, new Rectangle(drawRandom.Next(Width),
+                   drawRandom.Next(Height), drawRandom.Next(1000), drawRandom.Next(1000))); break;
+                case 1: g.FillEllipse(b, new Rectangle(drawRandom.Next(Width),
+                  drawRandom.Next(Height), drawRandom.Next(1000), drawRandom.Next(1000))); break;
+                case 2: g.FillEllipse(b, new Rectangle(drawRandom.Next(Width),
+                  drawRandom.Next(Height), drawRandom.Next(1000), drawRandom.Next(1000))); break;
             }
             // The brush and the Graphics from CreateGraphics are disposed on every call.
             b.Dispose();
