@@ -1,7 +1,7 @@
 // Stand-in for the global keyboard and mouse hook library (Gma.System.Windows.UserActivityHook).
 // A Windows global hook can't run under Mono, so this one reads the program's own keyboard and
-// mouse messages through a message filter and raises them as the hook's events. It passes every
-// message on.
+// mouse-button messages through a message filter and raises them as the hook's events. It passes
+// every message on.
 using System.Windows.Forms;
 
 namespace Gma.System.Windows
@@ -10,7 +10,7 @@ namespace Gma.System.Windows
     {
         private const int WM_KEYDOWN = 0x100, WM_KEYUP = 0x101, WM_CHAR = 0x102;
         private const int WM_SYSKEYDOWN = 0x104, WM_SYSKEYUP = 0x105;
-        private const int WM_MOUSEMOVE = 0x200, WM_LBUTTONDOWN = 0x201, WM_RBUTTONDOWN = 0x204, WM_MBUTTONDOWN = 0x207;
+        private const int WM_LBUTTONDOWN = 0x201, WM_RBUTTONDOWN = 0x204, WM_MBUTTONDOWN = 0x207;
         private const int RightShiftKeyCode = 0x3E;
 
         public event MouseEventHandler OnMouseActivity;
@@ -56,27 +56,18 @@ namespace Gma.System.Windows
                 case WM_CHAR:
                     if (KeyPress != null) KeyPress(this, new KeyPressEventArgs((char)m.WParam.ToInt32()));
                     break;
-                case WM_MOUSEMOVE:
-                    Mouse(MouseButtons.None, 0);
-                    break;
-                case WM_LBUTTONDOWN:
-                    Mouse(MouseButtons.Left, 1);
-                    break;
-                case WM_RBUTTONDOWN:
-                    Mouse(MouseButtons.Right, 1);
-                    break;
-                case WM_MBUTTONDOWN:
-                    Mouse(MouseButtons.Middle, 1);
-                    break;
+                case WM_LBUTTONDOWN: Click(MouseButtons.Left); break;
+                case WM_RBUTTONDOWN: Click(MouseButtons.Right); break;
+                case WM_MBUTTONDOWN: Click(MouseButtons.Middle); break;
             }
             return false;
         }
 
-        private void Mouse(MouseButtons button, int clicks)
+        private void Click(MouseButtons button)
         {
             if (OnMouseActivity != null)
             {
-                OnMouseActivity(this, new MouseEventArgs(button, clicks, Control.MousePosition.X, Control.MousePosition.Y, 0));
+                OnMouseActivity(this, new MouseEventArgs(button, 1, Control.MousePosition.X, Control.MousePosition.Y, 0));
             }
         }
 

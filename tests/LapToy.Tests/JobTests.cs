@@ -27,7 +27,7 @@ namespace LapToy.Tests
                 Assert.Equal(Color.FromArgb(255, 128, 0), toy.Find<TextBox>("ColorBox").BackColor);
                 Assert.StartsWith("Remember: Shift-H to quit", toy.Find<Label>("label1").Text);
 
-                toy.Send(Toy.WM_KEYDOWN, Keys.ShiftKey, 0x32);
+                toy.Send(Toy.WM_KEYDOWN, Keys.ShiftKey);
                 toy.Send(Toy.WM_KEYDOWN, Keys.H);
 
                 Assert.True(toy.Find<GroupBox>("groupMenu").Visible);

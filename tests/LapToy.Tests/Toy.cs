@@ -65,9 +65,9 @@ namespace LapToy.Tests
         }
 
         // A message handed to the program's message filters, where the hook reads it.
-        public void Send(int msg, Keys key, int keycode = 0)
+        public void Send(int msg, Keys key)
         {
-            Message m = Message.Create(IntPtr.Zero, msg, (IntPtr)key, (IntPtr)(keycode << 16));
+            Message m = Message.Create(IntPtr.Zero, msg, (IntPtr)key, IntPtr.Zero);
             Application.FilterMessage(ref m);
         }
 
