@@ -73,15 +73,9 @@ namespace LapToy
             
             ButtonStartClick(sender, e);
 
-            int LeftShiftHCompare;
-            
-            
-
             if (MyGlobalStuff.flgExit1 == 1)
             {
-                int HCompare = e.KeyData.ToString().CompareTo("H");
-                int hCompare = e.KeyData.ToString().CompareTo("h");
-                if (HCompare == 0 || hCompare == 0)
+                if (e.KeyData.ToString().CompareTo("H") == 0 || e.KeyData.ToString().CompareTo("h") == 0)
                 {
                     MyGlobalStuff.flgExit1 = 0;
                     return true;
@@ -89,9 +83,7 @@ namespace LapToy
             }
             // Clears the flag so a Shift only counts for the single KeyDown that follows it.
             MyGlobalStuff.flgExit1 = 0;
-            LeftShiftHCompare = e.KeyData.ToString().CompareTo("LShiftKey");
-            int RightShiftHCompare= e.KeyData.ToString().CompareTo("RShiftKey");
-            if (LeftShiftHCompare == 0||RightShiftHCompare==0)
+            if (e.KeyData.ToString().CompareTo("LShiftKey") == 0 || e.KeyData.ToString().CompareTo("RShiftKey") == 0)
             {
                 MyGlobalStuff.flgExit1 = 1;
             }
