@@ -302,9 +302,7 @@ namespace LapToy
             {
                 FileInfo[] files = Dwav.GetFiles("*.*");
 
-                string str;
-                str = files[randomNote.Next(files.Length)].Name;
-                string fileName = Path.GetFileNameWithoutExtension(str);
+                string fileName = Path.GetFileNameWithoutExtension(files[randomNote.Next(files.Length)].Name);
                 photosBox.ImageLocation = Dwav.FullName + "\\" + fileName + ".jpg";
                 var sndPlayer = new SoundPlayer();
                 sndPlayer.SoundLocation = Dwav.FullName + "\\" + fileName + ".Wav";
@@ -317,8 +315,7 @@ namespace LapToy
         //check if any directories
         public DirectoryInfo[] getDirectories(DirectoryInfo dir)
         {//dir is current parent root
-            DirectoryInfo[] directories = dir.GetDirectories(); 
-            return directories;
+            return dir.GetDirectories();
 
         }
         /// <summary>
@@ -329,9 +326,7 @@ namespace LapToy
         {
            
             DirectoryInfo Parentdir = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\LapToy\\");
-            DirectoryInfo[] dire = getDirectories(Parentdir);
-
-            foreach (DirectoryInfo subDir in dire)
+            foreach (DirectoryInfo subDir in getDirectories(Parentdir))
             {
                 if (subDir.Name == "Animals")
                 {
