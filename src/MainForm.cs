@@ -190,12 +190,12 @@ namespace LapToy
 
         private void PlayPictures()
         {
-            Random randomNote = new Random();
-            DirectoryInfo Dwav = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\LapToy\\Photos\\");
-            if (Dwav.Exists)
+            Random random = new Random();
+            DirectoryInfo photosDir = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\LapToy\\Photos\\");
+            if (photosDir.Exists)
             {
-                FileInfo[] files = Dwav.GetFiles("*.jpg");
-                photosBox.ImageLocation = Dwav.FullName + files[randomNote.Next(files.Length)].Name;
+                FileInfo[] files = photosDir.GetFiles("*.jpg");
+                photosBox.ImageLocation = photosDir.FullName + files[random.Next(files.Length)].Name;
             }
             PlaySound();
             System.Threading.Thread.Sleep(100);
@@ -203,10 +203,10 @@ namespace LapToy
 
         private void PlayColors()
         { // load new color then sound then a page
-            Random randomNote = new Random();
+            Random random = new Random();
             // Each channel is 32 * (0..7), so 0 to 224 in steps of 32; Next(8) = 7 gives 224. That
             // allows 8 levels per channel and 512 colours.
-            ColorBox.BackColor = Color.FromArgb(32 * randomNote.Next(8), 32 * randomNote.Next(8), 32 * randomNote.Next(8));
+            ColorBox.BackColor = Color.FromArgb(32 * random.Next(8), 32 * random.Next(8), 32 * random.Next(8));
             
             PlaySound();
             System.Threading.Thread.Sleep(100);
@@ -296,16 +296,16 @@ namespace LapToy
         private void PlayMix(string folder)
 
         {  //folder is parent folder for getting directories
-            Random randomNote = new Random();
-            DirectoryInfo Dwav = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\LapToy\\" + folder + "\\");
-            if (Dwav.Exists)
+            Random random = new Random();
+            DirectoryInfo folderDir = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\LapToy\\" + folder + "\\");
+            if (folderDir.Exists)
             {
-                FileInfo[] files = Dwav.GetFiles("*.*");
+                FileInfo[] files = folderDir.GetFiles("*.*");
 
-                string fileName = Path.GetFileNameWithoutExtension(files[randomNote.Next(files.Length)].Name);
-                photosBox.ImageLocation = Dwav.FullName + "\\" + fileName + ".jpg";
+                string fileName = Path.GetFileNameWithoutExtension(files[random.Next(files.Length)].Name);
+                photosBox.ImageLocation = folderDir.FullName + "\\" + fileName + ".jpg";
                 var sndPlayer = new SoundPlayer();
-                sndPlayer.SoundLocation = Dwav.FullName + "\\" + fileName + ".Wav";
+                sndPlayer.SoundLocation = folderDir.FullName + "\\" + fileName + ".Wav";
                 sndPlayer.Play();
             }
             System.Threading.Thread.Sleep(100);
