@@ -7,7 +7,7 @@ using Xunit;
 
 namespace LapToy.Tests
 {
-    public class JobTests
+    public class MainFormTests
     {
         private static void AssertColourFromGrid(Color colour)
         {
@@ -241,7 +241,7 @@ namespace LapToy.Tests
                 MethodInfo wndProc = typeof(MainForm).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
                 int mouseDowns = 0;
                 toy.Form.MouseDown += delegate { mouseDowns++; };
-                foreach (int msg in new[] { 0x10, 123, 0x204, 0x201 })
+                foreach (int msg in new[] { 0x10, 123, 0x204, Toy.WM_LBUTTONDOWN })
                 {
                     wndProc.Invoke(toy.Form, new object[] { Message.Create(toy.Form.Handle, msg, IntPtr.Zero, IntPtr.Zero) });
                 }
