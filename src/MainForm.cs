@@ -195,7 +195,10 @@ namespace LapToy
             if (photosDir.Exists)
             {
                 FileInfo[] files = photosDir.GetFiles("*.jpg");
-                photosBox.ImageLocation = photosDir.FullName + files[random.Next(files.Length)].Name;
+                if (files.Length > 0)
+                {
+                    photosBox.ImageLocation = photosDir.FullName + files[random.Next(files.Length)].Name;
+                }
             }
             PlaySound();
             System.Threading.Thread.Sleep(100);
@@ -220,9 +223,12 @@ namespace LapToy
             if (Dwav.Exists)
             {
                 FileInfo[] files = Dwav.GetFiles("*.wav");
-                var sndPlayer = new SoundPlayer();
-                sndPlayer.SoundLocation = Dwav.FullName + "\\" + files[randomNote.Next(files.Length)].Name;
-                sndPlayer.Play();
+                if (files.Length > 0)
+                {
+                    var sndPlayer = new SoundPlayer();
+                    sndPlayer.SoundLocation = Dwav.FullName + "\\" + files[randomNote.Next(files.Length)].Name;
+                    sndPlayer.Play();
+                }
             }
             else
             {
@@ -302,11 +308,14 @@ namespace LapToy
             {
                 FileInfo[] files = folderDir.GetFiles("*.*");
 
-                string fileName = Path.GetFileNameWithoutExtension(files[random.Next(files.Length)].Name);
-                photosBox.ImageLocation = folderDir.FullName + "\\" + fileName + ".jpg";
-                var sndPlayer = new SoundPlayer();
-                sndPlayer.SoundLocation = folderDir.FullName + "\\" + fileName + ".Wav";
-                sndPlayer.Play();
+                if (files.Length > 0)
+                {
+                    string fileName = Path.GetFileNameWithoutExtension(files[random.Next(files.Length)].Name);
+                    photosBox.ImageLocation = folderDir.FullName + "\\" + fileName + ".jpg";
+                    var sndPlayer = new SoundPlayer();
+                    sndPlayer.SoundLocation = folderDir.FullName + "\\" + fileName + ".Wav";
+                    sndPlayer.Play();
+                }
             }
             System.Threading.Thread.Sleep(100);
         }
@@ -315,7 +324,7 @@ namespace LapToy
         //check if any directories
         public DirectoryInfo[] getDirectories(DirectoryInfo dir)
         {//dir is current parent root
-            return dir.GetDirectories();
+            return dir.Exists ? dir.GetDirectories() : new DirectoryInfo[0];
 
         }
         /// <summary>

@@ -37,6 +37,8 @@ namespace LapToy.Tests
                     RadioButton option = toy.Find<RadioButton>(folder);
                     Assert.Equal(Directory.Exists(Toy.Data + folder), option.Visible && option.Enabled);
                 }
+                // A machine with no data folder yet: Load's CheckDir finds no subfolders.
+                Assert.Empty(toy.Form.getDirectories(new DirectoryInfo(Toy.Data + "missing")));
             }
         }
 
@@ -67,6 +69,22 @@ namespace LapToy.Tests
                     toy.Press(Keys.A);
                     Assert.NotEqual(Color.White, colorBox.BackColor);
                     AssertColourFromGrid(colorBox.BackColor);
+                }
+
+                // A notes folder with no wav in it: the colour still comes, with no note.
+                string notes = Toy.Data + "notes", away = notes + ".away";
+                Directory.Move(notes, away);
+                Directory.CreateDirectory(notes);
+                try
+                {
+                    colorBox.BackColor = Color.White;
+                    toy.Press(Keys.A);
+                    Assert.NotEqual(Color.White, colorBox.BackColor);
+                }
+                finally
+                {
+                    Directory.Delete(notes);
+                    Directory.Move(away, notes);
                 }
             }
         }
@@ -140,6 +158,13 @@ namespace LapToy.Tests
                 Assert.True(photosBox.Visible);
                 Assert.Equal(Path.GetFullPath(Toy.Data + "Photos"), Path.GetDirectoryName(photosBox.ImageLocation));
             }
+            // A Photos folder with no jpg in it: a key shows no photo.
+            using (Toy toy = new Toy("Photos/"))
+            {
+                toy.Find<RadioButton>("Photos").Checked = true;
+                toy.Press(Keys.A);
+                Assert.Null(toy.Find<PictureBox>("photosBox").ImageLocation);
+            }
         }
 
         [Fact]
@@ -152,6 +177,13 @@ namespace LapToy.Tests
 
                 string shown = toy.Find<PictureBox>("photosBox").ImageLocation.Replace('\\', '/');
                 Assert.Equal(Path.GetFullPath(Toy.Data + "Letters/big.cat.jpg"), Path.GetFullPath(shown));
+            }
+            // An empty Letters folder: a key shows no picture.
+            using (Toy toy = new Toy("Letters/"))
+            {
+                toy.Find<RadioButton>("Letters").Checked = true;
+                toy.Press(Keys.A);
+                Assert.Null(toy.Find<PictureBox>("photosBox").ImageLocation);
             }
         }
 
