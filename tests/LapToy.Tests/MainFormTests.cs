@@ -158,12 +158,15 @@ namespace LapToy.Tests
                 Assert.True(photosBox.Visible);
                 Assert.Equal(Path.GetFullPath(Toy.Data + "Photos"), Path.GetDirectoryName(photosBox.ImageLocation));
             }
-            // A Photos folder with no jpg in it: a key shows no photo.
-            using (Toy toy = new Toy("Photos/"))
+            // Empty Photos and Letters folders: a key shows no picture.
+            using (Toy toy = new Toy("Photos/", "Letters/"))
             {
-                toy.Find<RadioButton>("Photos").Checked = true;
-                toy.Press(Keys.A);
-                Assert.Null(toy.Find<PictureBox>("photosBox").ImageLocation);
+                foreach (string mode in new[] { "Photos", "Letters" })
+                {
+                    toy.Find<RadioButton>(mode).Checked = true;
+                    toy.Press(Keys.A);
+                    Assert.Null(toy.Find<PictureBox>("photosBox").ImageLocation);
+                }
             }
         }
 
@@ -177,13 +180,6 @@ namespace LapToy.Tests
 
                 string shown = toy.Find<PictureBox>("photosBox").ImageLocation.Replace('\\', '/');
                 Assert.Equal(Path.GetFullPath(Toy.Data + "Letters/big.cat.jpg"), Path.GetFullPath(shown));
-            }
-            // An empty Letters folder: a key shows no picture.
-            using (Toy toy = new Toy("Letters/"))
-            {
-                toy.Find<RadioButton>("Letters").Checked = true;
-                toy.Press(Keys.A);
-                Assert.Null(toy.Find<PictureBox>("photosBox").ImageLocation);
             }
         }
 
